@@ -1,0 +1,7 @@
+namespace Cydafen_Android_ClassDLL
+{
+    public static class PublicVariableStorage
+    {
+        public static SceneMode sceneMode;
+    }
+}
